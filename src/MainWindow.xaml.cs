@@ -83,14 +83,14 @@ namespace WpfApp4
                 double left = Canvas.GetLeft(balls[i]);
                 double top = Canvas.GetTop(balls[i]);
 
-                // The ball bounces once it reaches or passes an edge.
-                if (left <= 0 || left >= (BallCanvas.ActualWidth - BallSize))
+                // The ball bounces once it reaches or passes an edge while moving toward it.
+                if ((left <= 0 && XVelocities[i] < 0) || (left >= (BallCanvas.ActualWidth - BallSize) && XVelocities[i] > 0))
                 {
                     XVelocities[i] = -XVelocities[i];
                     ColorBall(balls[i]);
                 }
 
-                if (top <= 0 || top >= (BallCanvas.ActualHeight - BallSize))
+                if ((top <= 0 && YVelocities[i] < 0) || (top >= (BallCanvas.ActualHeight - BallSize) && YVelocities[i] > 0))
                 {
                     YVelocities[i] = -YVelocities[i];
                     ColorBall(balls[i]);
