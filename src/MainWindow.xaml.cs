@@ -20,7 +20,7 @@ namespace WpfApp4
         private double[] XVelocities;
         private double[] YVelocities;
         private DispatcherTimer timer;
-        Random randon = new Random();
+        Random random = new Random();
         public MainWindow()
         {
             InitializeComponent();
@@ -46,19 +46,19 @@ namespace WpfApp4
                 {
                     Width = BallSize,
                     Height = BallSize,
-                    Fill = new SolidColorBrush(Color.FromRgb((byte)randon.Next(256), (byte)randon.Next(256), (byte)randon.Next(256)))
+                    Fill = new SolidColorBrush(Color.FromRgb((byte)random.Next(256), (byte)random.Next(256), (byte)random.Next(256)))
 
                 };
                 // ActualWidth and ActualHeight are only known after layout, which is why this runs
                 // from Loaded. Next gives 0 to size minus 31, so each ball starts fully inside.
-                Canvas.SetLeft(ball, randon.Next((int)(BallCanvas.ActualWidth - BallSize)));
-                Canvas.SetTop(ball, randon.Next((int)(BallCanvas.ActualHeight - BallSize)));
+                Canvas.SetLeft(ball, random.Next((int)(BallCanvas.ActualWidth - BallSize)));
+                Canvas.SetTop(ball, random.Next((int)(BallCanvas.ActualHeight - BallSize)));
                 BallCanvas.Children.Add(ball);
                 balls[i] = ball;
                 // These are whole pixels per tick from -5 to 5. A zero never changes under
                 // scaling.
-                XVelocities[i] = randon.Next(-5, 6);
-                YVelocities[i] = randon.Next(-5, 6);
+                XVelocities[i] = random.Next(-5, 6);
+                YVelocities[i] = random.Next(-5, 6);
 
             }
         }
@@ -74,7 +74,7 @@ namespace WpfApp4
         }
         private void ColorBall(Ellipse ball)
         {
-            ball.Fill = new SolidColorBrush(Color.FromRgb((byte)randon.Next(256), (byte)randon.Next(256), (byte)randon.Next(256)));
+            ball.Fill = new SolidColorBrush(Color.FromRgb((byte)random.Next(256), (byte)random.Next(256), (byte)random.Next(256)));
         }
         private void UpdateBallPosition(object sender, EventArgs e)
         {
