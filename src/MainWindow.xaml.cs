@@ -24,9 +24,9 @@ namespace WpfApp4
         public MainWindow()
         {
             InitializeComponent();
-            this.Loaded += MainWindow_Loadded;
+            this.Loaded += MainWindow_Loaded;
         }
-        public void MainWindow_Loadded(object sender, RoutedEventArgs e)
+        public void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // The first Tick cannot run before this handler returns, because both run on the
             // dispatcher thread. So the balls exist by the time the timer starts moving them.
